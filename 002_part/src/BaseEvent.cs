@@ -1,0 +1,5 @@
+/// <summary>
+/// Base of the game and UI events.
+/// </summary>
+public class BaseEvent {
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// A shopper in the scene.
+/// </summary>
+public class Customer : MonoBehaviour {
+}

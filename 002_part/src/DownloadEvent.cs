@@ -1,0 +1,7 @@
+/// <summary>
+/// How a download step ended, as reported to its listener.
+/// </summary>
+public enum DownloadEvent {
+    SUCCESS,
+    FAILED,
+}
