@@ -2,7 +2,7 @@ using System;
 using System.Text.Json;
 using Xunit;
 
-public class PartTests {
+public class EndpointEanAndUIEventTests {
     [Fact]
     public void EndpointSettersChainIntoToString() {
         Endpoint endpoint = new Endpoint("api", "old.example", "/", false).SetName("shop").SetHost("shop.example").SetPath("/v1").SetUseHTTPS(true);
